@@ -343,8 +343,8 @@ public class BallContollers : MonoBehaviour {
                 Change4.instance.buttonpressed4();
                 Color color = PlayerPrefsX.GetColor("BallColor");
                 GetComponent<Renderer>().material.color = color;
-                // BallColor1 is applied last, so it is the colour that remains.
-                Color color1 = PlayerPrefsX.GetColor("BallColor1");
+                // Change4 saves the ball's colour under "BallColor", so that is the key read here.
+                Color color1 = PlayerPrefsX.GetColor("BallColor");
                 GetComponent<Renderer>().material.color = color1;
             }
 

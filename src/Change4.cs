@@ -7,6 +7,11 @@ public class Change4 : MonoBehaviour
     public Material[] materials;
     public Renderer Rend;
     int index = 1;
+    void Awake()
+    {
+        instance = this;
+    }
+
     void Start()
     {
         // Restores the saved ball colour, then writes it straight back and saves, so the

@@ -7,7 +7,11 @@ public class Change5 : MonoBehaviour
     public Material[] materials;
     public Renderer Rend;
     int index = 1;
-    
+
+    void Awake()
+    {
+        instance = this;
+    }
 
 
     public void buttonpressed4()

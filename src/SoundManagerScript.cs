@@ -34,6 +34,11 @@ public class SoundManagerScript : MonoBehaviour
 
     public static void playSound(string clip)
     {
+        // Togglesound sets "Muted" to 1, and then nothing plays.
+        if (PlayerPrefs.GetInt("Muted", 0) == 1)
+        {
+            return;
+        }
         switch (clip)
         {
             case "ball":
