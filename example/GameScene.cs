@@ -11,8 +11,8 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class GameScene
 {
-    public static readonly int[] Runs = { 5, 6, 6, 6 };
-    public static readonly (int x, int z)[] DiamondCells = { (0, 3), (3, 5), (6, 8), (9, 11) };
+    static readonly int[] Runs = { 5, 6, 6, 6 };
+    static readonly (int x, int z)[] DiamondCells = { (0, 3), (3, 5), (6, 8), (9, 11) };
     public const float Speed = 6f;
 
     public GameObject ball, controller, mainCamera, sound, particle, first;
