@@ -75,7 +75,7 @@ namespace UnityEngine
         /// holds the origin does not count.</summary>
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance)
         {
-            return Engine.Colliders().Any(c => !c.Holds(origin) && Hits(c, origin, direction, maxDistance));
+            return Engine.Active<Collider>().Any(c => !c.Holds(origin) && Hits(c, origin, direction, maxDistance));
         }
 
         static bool Hits(Collider box, Vector3 o, Vector3 d, float maxDistance)
@@ -166,7 +166,7 @@ namespace UnityEngine
         }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began }
 
     public struct Touch
     {

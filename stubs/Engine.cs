@@ -45,28 +45,29 @@ namespace UnityEngine
 
         internal static void Destroy(GameObject obj, float t) { dueToDestroy[obj] = clock + t; }
 
-        internal static IEnumerable<Collider> Colliders() =>
-            objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<Collider>());
+        /// <summary>The components of type T on the active objects.</summary>
+        internal static IEnumerable<T> Active<T>() =>
+            objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<T>());
 
         /// <summary>Runs one frame of deltaTime seconds: Awake, then Start, then Update on the scripts
         /// of active objects; moves the rigidbodies; sends OnTriggerEnter; carries out due Destroys.</summary>
         public static void Frame(float deltaTime = 1f / 60f)
         {
             Time.deltaTime = deltaTime;
-            foreach (MonoBehaviour script in Scripts().Where(s => !s.awoken).ToList())
+            foreach (MonoBehaviour script in Active<MonoBehaviour>().Where(s => !s.awoken).ToList())
             {
                 script.awoken = true;
                 Call(script, "Awake");
             }
-            foreach (MonoBehaviour script in Scripts().Where(s => !s.started).ToList())
+            foreach (MonoBehaviour script in Active<MonoBehaviour>().Where(s => !s.started).ToList())
             {
                 script.started = true;
                 Call(script, "Start");
             }
-            foreach (MonoBehaviour script in Scripts().ToList())
+            foreach (MonoBehaviour script in Active<MonoBehaviour>().ToList())
                 Call(script, "Update");
 
-            foreach (Rigidbody body in objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<Rigidbody>()))
+            foreach (Rigidbody body in Active<Rigidbody>())
                 body.transform.position = body.transform.position + body.velocity * deltaTime;
             SendTriggers();
 
@@ -80,12 +81,9 @@ namespace UnityEngine
             Input.touches.Clear();
         }
 
-        static IEnumerable<MonoBehaviour> Scripts() =>
-            objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>());
-
         static void SendTriggers()
         {
-            List<Collider> colliders = Colliders().ToList();
+            List<Collider> colliders = Active<Collider>().ToList();
             var now = new HashSet<(Collider, Collider)>();
             foreach (Collider trigger in colliders.Where(c => c.isTrigger))
                 foreach (Collider other in colliders.Where(c => c != trigger && c.Overlaps(trigger)))
