@@ -6,13 +6,13 @@ using UnityEngine.EventSystems;
 /// <summary>
 /// Builds the game scene from the project's classes, as Unity would load it from the scene file:
 /// a path of floor tiles, diamonds on it, the ball, the game controller, the camera, the sound
-/// manager and the event system. The path leaves the start tile along +z (the click that starts
-/// the run also turns the ball) and turns between +x and +z at each run's end.
+/// manager and the event system. The path leaves the start tile along +x, as the click that
+/// starts the run sets the ball moving, and turns between +z and +x at each run's end.
 /// </summary>
 public class GameScene
 {
     static readonly int[] Runs = { 5, 6, 6, 6 };
-    static readonly (int x, int z)[] DiamondCells = { (0, 3), (3, 5), (6, 8), (9, 11) };
+    static readonly (int x, int z)[] DiamondCells = { (3, 0), (5, 3), (8, 6), (11, 9) };
     public const float Speed = 6f;
 
     public GameObject ball, controller, mainCamera, sound, particle, first;
@@ -27,7 +27,7 @@ public class GameScene
         {
             for (int step = 0; step < Runs[run]; step++)
             {
-                if (run % 2 == 0) z++; else x++;
+                if (run % 2 == 0) x++; else z++;
                 Tile(x, z);
             }
         }

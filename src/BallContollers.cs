@@ -62,7 +62,7 @@ public class BallContollers : MonoBehaviour {
            
             first.gameObject.SetActive(false);
           
-            colors1 [0] = new Color (255f, 165f, 0f, 1f);
+            colors1 [0] = new Color (1f, 165f / 255f, 0f, 1f);
             colors1[1] = new Color32(52, 23, 161, 1);
             // The comparison is strict, so a score of exactly 20 leaves the tiles unchanged.
             if (ScoreManagaer.instance.Score > 20)
@@ -118,14 +118,14 @@ public class BallContollers : MonoBehaviour {
         {
             colors2[0] = Color.red;
             colors2[1] = Color.green;
-            colors2[2] = new Color(255f, 165f, 0);
+            colors2[2] = new Color(1f, 165f / 255f, 0);
             colors2[3] = Color.yellow;
             colors2[4] = Color.magenta;
             colors2[5] = new Color32(27, 66, 33, 1);
             colors2[6] = new Color32(59, 114, 107, 1);
             colors2[7] = new Color32(216, 219, 214, 1);
-            colors2[8] = new Color(255f, 165f, 0f);
-            colors2[9] = new Color(19f, 71f, 60f, 1f);
+            colors2[8] = new Color(1f, 165f / 255f, 0f);
+            colors2[9] = new Color(19f / 255f, 71f / 255f, 60f / 255f, 1f);
             colors2[10] = new Color32(3, 16, 33, 1);
             colors2[11] = new Color32(10, 31, 112, 1);
 
@@ -411,7 +411,7 @@ public class BallContollers : MonoBehaviour {
         // too. Here the threshold is a score above 100.
         if (PlayerPrefs.HasKey("Extra1") && PlayerPrefs.GetInt("Extra1") == 0)
         {
-            colors1[0] = new Color(255f, 165f, 0f, 1f);
+            colors1[0] = new Color(1f, 165f / 255f, 0f, 1f);
             colors1[1] = new Color32(52, 23, 161, 1);
             if (ScoreManagaer.instance.Score > 100)
             {
@@ -464,14 +464,14 @@ public class BallContollers : MonoBehaviour {
         if (PlayerPrefs.HasKey("Extra3") && PlayerPrefs.GetInt("Extra3") == 0)
         { colors2[0] = Color.red;
             colors2[1] = Color.green;
-            colors2[2] = new Color(255f, 165f, 0);
+            colors2[2] = new Color(1f, 165f / 255f, 0);
             colors2[3] = Color.yellow;
             colors2[4] = Color.magenta;
             colors2[5] = new Color32(27, 66, 33, 1);
             colors2[6] = new Color32(59, 114, 107, 1);
             colors2[7] = new Color32(216, 219, 214, 1);
-            colors2[8] = new Color(255f, 165f, 0f);
-            colors2[9] = new Color(19f, 71f, 60f, 1f);
+            colors2[8] = new Color(1f, 165f / 255f, 0f);
+            colors2[9] = new Color(19f / 255f, 71f / 255f, 60f / 255f, 1f);
             colors2[10] = new Color32(3, 16, 33, 1);
             colors2[11] = new Color32(10, 31, 112, 1);
 
@@ -667,6 +667,9 @@ public class BallContollers : MonoBehaviour {
 
 
 
+        // A click turns the ball only in a run that had started before this frame.
+        bool startedBefore = started;
+
         #region ControlMethod
         // On Android the first touch's fingerId is passed, so a touch on a UI element does not
         // start the run.
@@ -720,9 +723,8 @@ public class BallContollers : MonoBehaviour {
 
         
 
-        // This check is not gated by started or by the UI check. On the frame a mouse click starts
-        // the run it also passes, so the fresh +x velocity turns to +z at once.
-        if (Input.GetMouseButtonDown (0) && !gameover) {
+        // The click that starts the run leaves it on +x, and a click over a UI element does not turn.
+        if (startedBefore && Input.GetMouseButtonDown (0) && !gameover && !EventSystem.current.IsPointerOverGameObject()) {
 			switchDirection ();
 		}
 

@@ -39,7 +39,7 @@ public class GameTests
     }
 
     [Fact]
-    public void ClickStartsTheRunAndTurnsTheBallButNotOverTheUI()
+    public void ClickStartsTheRunAlongXButNotOverTheUI()
     {
         Engine.PointerOverUI(true);
         ClickFrame();
@@ -48,10 +48,10 @@ public class GameTests
 
         Engine.PointerOverUI(false);
         ClickFrame();
-        Assert.Equal(new Vector3(0f, 0f, GameScene.Speed), rb.velocity);
-        Assert.True(scene.ball.transform.position.z > 0f);
+        Assert.Equal(new Vector3(GameScene.Speed, 0f, 0f), rb.velocity);
+        Assert.True(scene.ball.transform.position.x > 0f);
         Assert.Contains("Run started", console.ToString());
-        Assert.Equal(new[] { "ball" }, speaker.played);
+        Assert.Empty(speaker.played);
     }
 
     [Fact]
@@ -65,14 +65,18 @@ public class GameTests
     }
 
     [Fact]
-    public void EachClickTurnsTheBallAndPlaysBall()
+    public void EachClickTurnsTheBallAndPlaysBallButNotOverTheUI()
     {
         ClickFrame();
         ClickFrame();
-        Assert.Equal(new Vector3(GameScene.Speed, 0f, 0f), rb.velocity);
-        ClickFrame();
         Assert.Equal(new Vector3(0f, 0f, GameScene.Speed), rb.velocity);
-        Assert.Equal(new[] { "ball", "ball", "ball" }, speaker.played);
+        ClickFrame();
+        Assert.Equal(new Vector3(GameScene.Speed, 0f, 0f), rb.velocity);
+        Assert.Equal(new[] { "ball", "ball" }, speaker.played);
+
+        Engine.PointerOverUI(true);
+        ClickFrame();
+        Assert.Equal(new Vector3(GameScene.Speed, 0f, 0f), rb.velocity);
     }
 
     [Fact]
@@ -111,8 +115,8 @@ public class GameTests
         ClickFrame();
         Frames(40);
         Vector3 gap = scene.ball.transform.position - scene.mainCamera.transform.position - offset;
-        Assert.True(scene.mainCamera.transform.position.z > -4f);
-        Assert.InRange(Math.Abs(gap.z), 0f, 1.5f);
+        Assert.True(scene.mainCamera.transform.position.x > -2f);
+        Assert.InRange(Math.Abs(gap.x), 0f, 1.5f);
     }
 
     [Fact]
@@ -133,8 +137,9 @@ public class GameTests
         Assert.Equal((Color)new Color32(23, 161, 121, 1), tile);
 
         Frames(300);
-        var palette = (Color[])typeof(BallContollers).GetField("colors2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(controls);
+        Color[] palette = Palette(controls, "colors2");
         Assert.Contains(scene.ball.GetComponent<Renderer>().material.color, palette);
+        Assert.All(palette, InColourRange);
         Assert.True(scene.first.activeSelf);
 
         Engine.Clear();
@@ -142,5 +147,11 @@ public class GameTests
         menu.ball.GetComponent<BallContollers>().whenclickExtra1();
         Engine.Frame();
         Assert.False(menu.first.activeSelf);
+        Assert.All(Palette(menu.ball.GetComponent<BallContollers>(), "colors1"), InColourRange);
     }
+
+    static Color[] Palette(BallContollers controls, string name) =>
+        (Color[])typeof(BallContollers).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(controls);
+
+    static void InColourRange(Color c) => Assert.True(c.r <= 1f && c.g <= 1f && c.b <= 1f, c.ToString());
 }
