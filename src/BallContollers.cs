@@ -67,10 +67,10 @@ public class BallContollers : MonoBehaviour {
             // The comparison is strict, so a score of exactly 20 leaves the tiles unchanged.
             if (ScoreManagaer.instance.Score > 20)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
             
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     // Renderer.material gives each tile its own material instance, so the shared
                     // material asset is not recoloured.
@@ -92,9 +92,9 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 10)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(161, 23, 63, 1);
                 }
@@ -104,9 +104,9 @@ public class BallContollers : MonoBehaviour {
             // that stays.
             if (ScoreManagaer.instance.Score > 30)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(23, 161, 121, 1);
                 }
@@ -136,9 +136,9 @@ public class BallContollers : MonoBehaviour {
             // 200 and ends with the >200 colour.
             if (ScoreManagaer.instance.Score > 100)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(161, 23, 63, 1);
                 }
@@ -146,81 +146,81 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 200)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(23, 161, 121, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 300)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color =Color.red;
                 }
             }
             if (ScoreManagaer.instance.Score > 400)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(30, 13, 94, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 500)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color =Color.cyan;
                 }
             }
             if (ScoreManagaer.instance.Score > 600)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(14, 6, 42, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 700)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(126, 8, 0, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 800)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(0, 46, 49, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 900)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(0, 190, 203, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1000)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(242, 254, 255, 1);
                 }
@@ -229,9 +229,9 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 1100)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(0, 60, 65, 1);
                 }
@@ -239,81 +239,81 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 1200)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(13, 30, 53, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1300)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(0, 65, 5, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1400)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(3, 24, 18, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1500)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(161, 23, 63, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1600)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(65, 0, 60, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1700)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(161, 23, 63, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1800)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(5, 0, 65, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1900)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(142, 0, 131, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 2000)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = Color.magenta;
                 }
@@ -415,9 +415,9 @@ public class BallContollers : MonoBehaviour {
             colors1[1] = new Color32(52, 23, 161, 1);
             if (ScoreManagaer.instance.Score > 100)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(3, 24, 18, 1);
                 }
@@ -438,18 +438,18 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 400)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(161, 23, 63, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 800)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(23, 161, 121, 1);
                 }
@@ -477,9 +477,9 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 100)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color =new  Color32(161, 23, 63, 1);
                 }
@@ -487,81 +487,81 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 200)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(23, 161, 121, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 300)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = Color.red;
                 }
             }
             if (ScoreManagaer.instance.Score > 400)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(30, 13, 94, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 500)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = Color.cyan;
                 }
             }
             if (ScoreManagaer.instance.Score > 600)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(14, 6, 42, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 700)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(126, 8, 0, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 800)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(0, 46, 49, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 900)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(0, 190, 203, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1000)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(242, 254, 255, 1);
                 }
@@ -570,9 +570,9 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 1100)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(0, 60, 65, 1);
                 }
@@ -580,81 +580,81 @@ public class BallContollers : MonoBehaviour {
 
             if (ScoreManagaer.instance.Score > 1200)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(13, 30, 53, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1300)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(0, 65, 5, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1400)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(3, 24, 18, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1500)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(161, 23, 63, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1600)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(65, 0, 60, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1700)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(161, 23, 63, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1800)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(5, 0, 65, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 1900)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = new Color32(142, 0, 131, 1);
                 }
             }
             if (ScoreManagaer.instance.Score > 2000)
             {
-                GameObject[] Diamond = GameObject.FindGameObjectsWithTag("One");
+                GameObject[] tiles = GameObject.FindGameObjectsWithTag("One");
 
-                foreach (GameObject go in Diamond)
+                foreach (GameObject go in tiles)
                 {
                     go.GetComponent<Renderer>().material.color = Color.magenta;
                 }
