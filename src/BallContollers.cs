@@ -34,7 +34,7 @@ public class BallContollers : MonoBehaviour {
 
 
    /// <summary>
-   /// Palettes: colors belongs to "Extra", colors1 to "Extra1" and colors2 to "Extra3".
+   /// Palettes: colors belongs to "Extra", colors1 to "Extra1" and colors3 to "Extra3".
    /// Random.Range picks from the whole array, so every slot must be filled.
    /// </summary>
    private   Color[] colors = new Color[4];
@@ -42,7 +42,7 @@ public class BallContollers : MonoBehaviour {
   
     private   Color[] colors1 =new Color[2];
   
-    private Color[] colors2=new Color[12];
+    private Color[] colors3=new Color[12];
 
 
 
@@ -116,18 +116,18 @@ public class BallContollers : MonoBehaviour {
         }
         if (PlayerPrefs.HasKey("Extra3") && PlayerPrefs.GetInt("Extra3") == 0)
         {
-            colors2[0] = Color.red;
-            colors2[1] = Color.green;
-            colors2[2] = new Color(1f, 165f / 255f, 0);
-            colors2[3] = Color.yellow;
-            colors2[4] = Color.magenta;
-            colors2[5] = new Color32(27, 66, 33, 1);
-            colors2[6] = new Color32(59, 114, 107, 1);
-            colors2[7] = new Color32(216, 219, 214, 1);
-            colors2[8] = new Color(1f, 165f / 255f, 0f);
-            colors2[9] = new Color(19f / 255f, 71f / 255f, 60f / 255f, 1f);
-            colors2[10] = new Color32(3, 16, 33, 1);
-            colors2[11] = new Color32(10, 31, 112, 1);
+            colors3[0] = Color.red;
+            colors3[1] = Color.green;
+            colors3[2] = new Color(1f, 165f / 255f, 0);
+            colors3[3] = Color.yellow;
+            colors3[4] = Color.magenta;
+            colors3[5] = new Color32(27, 66, 33, 1);
+            colors3[6] = new Color32(59, 114, 107, 1);
+            colors3[7] = new Color32(216, 219, 214, 1);
+            colors3[8] = new Color(1f, 165f / 255f, 0f);
+            colors3[9] = new Color(19f / 255f, 71f / 255f, 60f / 255f, 1f);
+            colors3[10] = new Color32(3, 16, 33, 1);
+            colors3[11] = new Color32(10, 31, 112, 1);
 
 
           
@@ -374,7 +374,7 @@ public class BallContollers : MonoBehaviour {
             {
                 // Random.Range with int bounds excludes the upper bound, so the index stays within
                 // 0..Length-1.
-                GetComponent<Renderer>().material.color = colors2[Random.Range(0, colors2.Length)];
+                GetComponent<Renderer>().material.color = colors3[Random.Range(0, colors3.Length)];
                 timer = 0f;
 
             }
@@ -462,18 +462,18 @@ public class BallContollers : MonoBehaviour {
         // This uses the same palette and thresholds as the Extra3 block in Start, rerun every
         // frame. The highest threshold passed wins.
         if (PlayerPrefs.HasKey("Extra3") && PlayerPrefs.GetInt("Extra3") == 0)
-        { colors2[0] = Color.red;
-            colors2[1] = Color.green;
-            colors2[2] = new Color(1f, 165f / 255f, 0);
-            colors2[3] = Color.yellow;
-            colors2[4] = Color.magenta;
-            colors2[5] = new Color32(27, 66, 33, 1);
-            colors2[6] = new Color32(59, 114, 107, 1);
-            colors2[7] = new Color32(216, 219, 214, 1);
-            colors2[8] = new Color(1f, 165f / 255f, 0f);
-            colors2[9] = new Color(19f / 255f, 71f / 255f, 60f / 255f, 1f);
-            colors2[10] = new Color32(3, 16, 33, 1);
-            colors2[11] = new Color32(10, 31, 112, 1);
+        { colors3[0] = Color.red;
+            colors3[1] = Color.green;
+            colors3[2] = new Color(1f, 165f / 255f, 0);
+            colors3[3] = Color.yellow;
+            colors3[4] = Color.magenta;
+            colors3[5] = new Color32(27, 66, 33, 1);
+            colors3[6] = new Color32(59, 114, 107, 1);
+            colors3[7] = new Color32(216, 219, 214, 1);
+            colors3[8] = new Color(1f, 165f / 255f, 0f);
+            colors3[9] = new Color(19f / 255f, 71f / 255f, 60f / 255f, 1f);
+            colors3[10] = new Color32(3, 16, 33, 1);
+            colors3[11] = new Color32(10, 31, 112, 1);
 
             if (ScoreManagaer.instance.Score > 100)
             {

@@ -137,7 +137,7 @@ public class GameTests
         Assert.Equal((Color)new Color32(23, 161, 121, 1), tile);
 
         Frames(300);
-        Color[] palette = Palette(controls, "colors2");
+        Color[] palette = Palette(controls, "colors3");
         Assert.Contains(scene.ball.GetComponent<Renderer>().material.color, palette);
         Assert.All(palette, InColourRange);
         Assert.True(scene.first.activeSelf);
