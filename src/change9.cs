@@ -16,26 +16,26 @@ public class change9 : MonoBehaviour
             GameObject[] objects = GameObject.FindGameObjectsWithTag("One");
             foreach (GameObject go in objects)
             {
-                Color colorch = PlayerPrefsX.GetColor("PColor");
-                go.GetComponent<Renderer>().material.color = colorch;
+                Color col = PlayerPrefsX.GetColor("PColor");
+                go.GetComponent<Renderer>().material.color = col;
             }
         }
         
         if (PlayerPrefs.HasKey("PColor"))
         {
-            Color ball = PlayerPrefsX.GetColor("PColor");
-            Rend.GetComponent<Renderer>().material.color = ball;
+            Color col = PlayerPrefsX.GetColor("PColor");
+            Rend.GetComponent<Renderer>().material.color = col;
 
-            Rend2.GetComponent<Renderer>().material.color = ball; 
+            Rend2.GetComponent<Renderer>().material.color = col; 
            
             
             // Both writes store the colour that was just applied, so the saved value stays the
             // same as before.
-            Color balls = Rend.GetComponent<Renderer>().material.color;
-            PlayerPrefsX.SetColor("PColor", balls);
+            Color col1 = Rend.GetComponent<Renderer>().material.color;
+            PlayerPrefsX.SetColor("PColor", col1);
             
-            Color balls2 = Rend2.GetComponent<Renderer>().material.color;
-            PlayerPrefsX.SetColor("PColor", balls2);
+            Color col2 = Rend2.GetComponent<Renderer>().material.color;
+            PlayerPrefsX.SetColor("PColor", col2);
             
         }
 
@@ -51,16 +51,16 @@ public class change9 : MonoBehaviour
             GameObject[] objects = GameObject.FindGameObjectsWithTag("One");
             foreach (GameObject go in objects)
             {
-                Color colorch = PlayerPrefsX.GetColor("PColor");
-                go.GetComponent<Renderer>().material.color = colorch;
+                Color col = PlayerPrefsX.GetColor("PColor");
+                go.GetComponent<Renderer>().material.color = col;
             }
         }
         
         if (PlayerPrefs.HasKey("PColor"))
         {
-            Color ball = PlayerPrefsX.GetColor("PColor");
+            Color col = PlayerPrefsX.GetColor("PColor");
             // This assumes a Renderer on this same object.
-            GetComponent<Renderer>().material.color = ball;
+            GetComponent<Renderer>().material.color = col;
         }
 
     }
@@ -75,10 +75,10 @@ public class change9 : MonoBehaviour
                 // The Color32 channels are divided by 255, giving about (0.44, 0.04, 0.32) with
                 // alpha 1/255, which is about 0.004.
                 go.GetComponent<Renderer>().material.color = new Color32(112, 10, 82, 1);
-                Color ball = go.GetComponent<Renderer>().material.color;
+                Color col = go.GetComponent<Renderer>().material.color;
                 // The colour is saved once per tagged object. If nothing has the tag, nothing is
                 // saved.
-                PlayerPrefsX.SetColor("PColor", ball);
+                PlayerPrefsX.SetColor("PColor", col);
                 PlayerPrefs.Save();
             }   
 
