@@ -9,7 +9,7 @@ using Xunit;
 // The engine's scene and input are static, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The gameplay jobs, in the scene that the example builds.</summary>
+/// <summary>The gameplay, in the scene that the example builds.</summary>
 public class GameTests
 {
     readonly StringWriter console = new StringWriter();

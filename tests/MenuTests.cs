@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The shop and menu jobs: each button's method called as the button would call it.</summary>
+/// <summary>The shop and menu scripts: each button's method called as the button would call it.</summary>
 public class MenuTests
 {
     public MenuTests()
